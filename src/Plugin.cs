@@ -17,8 +17,7 @@ namespace BomDePeso
             ExtraMax = Config.Bind("Peso", "ExtraNoMaximo", 300f,
                 "Peso extra com a habilidade Corrida em 100. Em zero, o extra e 0.");
 
-            Harmony h = new Harmony("autor.BomDePeso");
-            h.PatchAll();
+            new Harmony("autor.BomDePeso").PatchAll();
         }
 
         // Corrida 0..100 vira 0..1 para somar o extra no peso.
